@@ -42,10 +42,6 @@ namespace MVVMWithBlend
 
             public bool CanExecute(object parameter)
             {
-                if (null != parameter)
-                {
-                    CanExecuteChanged(parameter, new EventArgs());
-                }
                 return true;
             }
 
@@ -64,10 +60,6 @@ namespace MVVMWithBlend
 
             public bool CanExecute(object parameter)
             {
-                if (null != parameter)
-                {
-                    CanExecuteChanged(parameter, new EventArgs());
-                }
                 return true;
             }
 
@@ -88,10 +80,6 @@ namespace MVVMWithBlend
             public bool CanExecute(object parameter)
             {
 
-                if (null != parameter)
-                {
-                    CanExecuteChanged(parameter, new EventArgs());
-                }
                 return true;
             }
 
@@ -140,10 +128,6 @@ namespace MVVMWithBlend
                 public bool CanExecute(object parameter)
                 {
 
-                    if (null != parameter)
-                    {
-                        CanExecuteChanged(parameter, new EventArgs());
-                    }
                     return true;
                 }
 
@@ -162,10 +146,6 @@ namespace MVVMWithBlend
 
                 public bool CanExecute(object parameter)
                 {
-                    if (null != parameter)
-                    {
-                        CanExecuteChanged(parameter, new EventArgs());
-                    }
                     return true;
                 }
 

@@ -37,6 +37,8 @@ namespace MVVMWithBlend.Tests {
         public void OkAndCancelInChildWindowAnswer() {
             var output = Output(() => Plugin.Run(new App(), "button1", "textBlock1", "OKButton", "CancelButton"));
             Assert.EndsWith("No button textBlock1 in ChildWindow1\nOk is Clicked\nCancel is Clicked\n", output);
+            var popup = new ViewModel.ViewModelPopup();
+            Assert.True(popup.OKCommand.CanExecute("x") && popup.CancelCommand.CanExecute("x"));
         }
 
         [Fact]
@@ -47,6 +49,8 @@ namespace MVVMWithBlend.Tests {
                 var viewModel = (ViewModel)app.RootVisual.DataContext;
                 viewModel.LoadedCommand.Execute(null);
                 viewModel.TextInputUpdateCommand.Execute(null);
+                Assert.True(viewModel.LoadedCommand.CanExecute("x") && viewModel.TextInputUpdateCommand.CanExecute("x")
+                    && viewModel.PopupVM.CanExecute("x"));
             });
             Assert.EndsWith("Loaded Event is Triggered\nText is Updated\n", output);
         }
