@@ -15,8 +15,7 @@ namespace MVVMWithBlend {
         /// </summary>
         public MainPage() {
             InitializeComponent();
-           ViewModel vm = new ViewModel();
-           this.DataContext = vm;
+            this.DataContext = new ViewModel();
         }
     }
 }
