@@ -88,8 +88,7 @@ namespace MVVMWithBlend
             {
                 //invoking child window1
                 ChildWindow1 cw = new ChildWindow1();
-                ViewModelPopup vmPopup = new ViewModelPopup();
-                cw.DataContext = vmPopup;
+                cw.DataContext = new ViewModelPopup();
 
                 cw.Show();
 
